@@ -1,0 +1,4 @@
+public class LController {
+
+	public static bool isEnabled = true;
+}
