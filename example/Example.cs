@@ -6,7 +6,7 @@ public class Example {
 	public static Dictionary<string, GameObject> StartScene () {
 		Dictionary<string, GameObject> scene = new();
 		GameObject Add (string name, bool active = true) {
-			GameObject g = new GameObject { name = name };
+			GameObject g = new() { name = name };
 			g.SetActive(active);
 			return scene[name] = g;
 		}

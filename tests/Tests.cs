@@ -4,8 +4,12 @@ using Xunit;
 
 public class Tests {
 
-	static Dictionary<string, GameObject> scene = Example.StartScene();
+	static Dictionary<string, GameObject> scene;
 	static string[] skus = InAppPurchaseManager.allSkus;
+
+	static Tests () {
+		scene = Example.StartScene();
+	}
 
 	static bool Shown (string name) {
 		return scene[name].activeSelf;
