@@ -15,9 +15,7 @@ public class InAppPurchaseManager : MonoBehaviour {
 
 	void Start() 
 	{
-        string[] tempPrices = new string[] { "1", "2", "3" };
-
-        PlayerPrefsX.SetStringArray(pricesArrayKey, tempPrices);
+        PlayerPrefsX.SetStringArray(pricesArrayKey, new string[] { "1", "2", "3" });
 		string base64EncodedPublicKey = "YOUR_GOOGLE_PLAY_PUBLIC_KEY";
 
 
